@@ -68,16 +68,16 @@ namespace DigiKidsStandAlone.Models
                         Email = "pieterc@mail.example",
                         ClassRooms = new List<ClassRoom>
                         {
-                            classRoom1 = new ClassRoom {
+                            (classRoom1 = new ClassRoom {
                                 ClassName = "1A",
                                 Teacher=tearcher1
 
-                            },
-                            classRoom2 = new ClassRoom
+                            }),
+                            (classRoom2 = new ClassRoom
                             {
                                 ClassName = "2A",
                                 Teacher=tearcher1
-                            }
+                            })
 
                         },
                         UserName = "Teacher"
@@ -92,11 +92,11 @@ namespace DigiKidsStandAlone.Models
                         Email = "annaw@mail.example",
                         ClassRooms = new List<ClassRoom>
                         {
-                            classRoom3 = new ClassRoom
+                            (classRoom3 = new ClassRoom
                             {
                                 ClassName = "3A",
                                 Teacher=teacher2
-                            }
+                            })
                         },
                         UserName = "Teacher"
                     }

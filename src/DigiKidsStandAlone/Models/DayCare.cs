@@ -1,0 +1,10 @@
+using Microsoft.AspNetCore.Mvc.ModelBinding;
+
+namespace DigiKidsStandAlone.Models
+{
+    public class DayCare
+    {
+        [BindNever]
+        public int DayCareId { get; set; }
+    }
+}
