@@ -32,7 +32,7 @@ namespace DigiKidsStandAlone.Tests
                 .UseSetting("ConnectionStrings:DigiKids", "Data Source=" + Path.Combine(folder, "DigiKids.db"))
                 .UseSetting("ConnectionStrings:DigiKidsIdentity", "Data Source=" + Path.Combine(folder, "DigiKidsIdentity.db")));
             // IdentitySeedData is async void: wait until its last step is done.
-            var users = factory.Services.CreateScope().ServiceProvider.GetRequiredService<UserManager<IdentityUser>>();
+            var users = Get<UserManager<IdentityUser>>(factory);
             for (var tries = 0; tries < 100; tries++)
             {
                 var parent = await users.FindByNameAsync("Parent");
