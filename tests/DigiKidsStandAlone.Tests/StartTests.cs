@@ -26,23 +26,16 @@ namespace DigiKidsStandAlone.Tests
             Directory.Delete(folder, true);
         }
 
-        private async Task<WebApplicationFactory<Program>> StartAsync()
+        private WebApplicationFactory<Program> Start(Action<IWebHostBuilder> configure = null)
         {
-            var factory = new WebApplicationFactory<Program>().WithWebHostBuilder(builder => builder
-                .UseSetting("ConnectionStrings:DigiKids", "Data Source=" + Path.Combine(folder, "DigiKids.db"))
-                .UseSetting("ConnectionStrings:DigiKidsIdentity", "Data Source=" + Path.Combine(folder, "DigiKidsIdentity.db")));
-            // IdentitySeedData is async void: wait until its last step is done.
-            var users = Get<UserManager<IdentityUser>>(factory);
-            for (var tries = 0; tries < 100; tries++)
+            var factory = new WebApplicationFactory<Program>().WithWebHostBuilder(builder =>
             {
-                var parent = await users.FindByNameAsync("Parent");
-                if (parent != null && await users.IsInRoleAsync(parent, "Parents"))
-                {
-                    return factory;
-                }
-                await Task.Delay(100);
-            }
-            throw new TimeoutException("IdentitySeedData did not finish");
+                builder.UseSetting("ConnectionStrings:DigiKids", "Data Source=" + Path.Combine(folder, "DigiKids.db"))
+                    .UseSetting("ConnectionStrings:DigiKidsIdentity", "Data Source=" + Path.Combine(folder, "DigiKidsIdentity.db"));
+                configure?.Invoke(builder);
+            });
+            _ = factory.Services; // runs Program up to the point where it listens
+            return factory;
         }
 
         private static T Get<T>(WebApplicationFactory<Program> factory) =>
@@ -58,7 +51,7 @@ namespace DigiKidsStandAlone.Tests
         [Fact]
         public async Task StartSeedsTheSchoolData()
         {
-            using var factory = await StartAsync();
+            using var factory = Start();
             var context = Get<DigiKidsDbContext>(factory);
 
             Assert.Equal(new[] { 3500, 3530, 3560, 3590, 3600 }, context.ZipCodes.Select(z => z.Zip).OrderBy(z => z));
@@ -76,7 +69,7 @@ namespace DigiKidsStandAlone.Tests
         [Fact]
         public async Task StartSeedsRolesAndAccounts()
         {
-            using var factory = await StartAsync();
+            using var factory = Start();
             var users = Get<UserManager<IdentityUser>>(factory);
 
             Assert.Equal(new[] { "Administrators", "Directors", "Parents", "Teachers" },
@@ -90,15 +83,22 @@ namespace DigiKidsStandAlone.Tests
         }
 
         [Fact]
-        public async Task SecondStartAddsNoRow()
+        public void StartFailsWhenIdentitySeedingFails()
+        {
+            Assert.ThrowsAny<SqliteException>(() => Start(builder => builder.UseSetting(
+                "ConnectionStrings:DigiKidsIdentity", "Data Source=" + Path.Combine(folder, "missing", "DigiKidsIdentity.db"))));
+        }
+
+        [Fact]
+        public void SecondStartAddsNoRow()
         {
             int[] school, identity;
-            using (var factory = await StartAsync())
+            using (var factory = Start())
             {
                 school = RowCounts(Get<DigiKidsDbContext>(factory));
                 identity = RowCounts(Get<AppIdentityDbContext>(factory));
             }
-            using (var factory = await StartAsync())
+            using (var factory = Start())
             {
                 Assert.Equal(school, RowCounts(Get<DigiKidsDbContext>(factory)));
                 Assert.Equal(identity, RowCounts(Get<AppIdentityDbContext>(factory)));

@@ -3,6 +3,7 @@ using Microsoft.AspNetCore.Identity;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using System.Linq;
+using System.Threading.Tasks;
 
 namespace DigiKidsStandAlone.Models
 {
@@ -19,7 +20,7 @@ namespace DigiKidsStandAlone.Models
         private const string parentRole = "Parents";
         private const string directorRole = "Directors";
 
-        public static async void EnsurePopulated(IApplicationBuilder app)
+        public static async Task EnsurePopulated(IApplicationBuilder app)
         {
             AppIdentityDbContext context = app.ApplicationServices
                 .CreateScope().ServiceProvider.GetRequiredService<AppIdentityDbContext>();
