@@ -83,6 +83,15 @@ namespace DigiKidsStandAlone.Tests
         }
 
         [Fact]
+        public async Task SeededAccountsTakeTheirPasswordFromTheSettings()
+        {
+            using var factory = Start(builder => builder.UseSetting("IdentitySeedData:Password", "Other123$"));
+            var users = Get<UserManager<IdentityUser>>(factory);
+
+            Assert.True(await users.CheckPasswordAsync(await users.FindByNameAsync("Admin"), "Other123$"));
+        }
+
+        [Fact]
         public void StartFailsWhenIdentitySeedingFails()
         {
             Assert.ThrowsAny<SqliteException>(() => Start(builder => builder.UseSetting(

@@ -1,6 +1,7 @@
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using System.Linq;
 using System.Threading.Tasks;
@@ -13,7 +14,6 @@ namespace DigiKidsStandAlone.Models
         private const string teacherUser = "Teacher";
         private const string parentUser = "Parent";
         private const string dtcUser = "Dtc";
-        private const string password = "Secret123$";
 
         private const string admingRole = "Administrators";
         private const string teacherRole = "Teachers";
@@ -22,6 +22,7 @@ namespace DigiKidsStandAlone.Models
 
         public static async Task EnsurePopulated(IApplicationBuilder app)
         {
+            string password = app.ApplicationServices.GetRequiredService<IConfiguration>()["IdentitySeedData:Password"];
             AppIdentityDbContext context = app.ApplicationServices
                 .CreateScope().ServiceProvider.GetRequiredService<AppIdentityDbContext>();
             if (context.Database.GetPendingMigrations().Any())
