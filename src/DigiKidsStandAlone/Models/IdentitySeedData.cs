@@ -15,7 +15,7 @@ namespace DigiKidsStandAlone.Models
         private const string parentUser = "Parent";
         private const string dtcUser = "Dtc";
 
-        private const string admingRole = "Administrators";
+        private const string adminRole = "Administrators";
         private const string teacherRole = "Teachers";
         private const string parentRole = "Parents";
         private const string directorRole = "Directors";
@@ -36,10 +36,10 @@ namespace DigiKidsStandAlone.Models
             var userManager = app.ApplicationServices.CreateScope().ServiceProvider
                 .GetRequiredService<UserManager<IdentityUser>>();
 
-            var role1 = await roleManager.FindByNameAsync(admingRole);
+            var role1 = await roleManager.FindByNameAsync(adminRole);
             if (role1 == null)
             {
-                role1 = new IdentityRole(admingRole);
+                role1 = new IdentityRole(adminRole);
                 await roleManager.CreateAsync(role1);
             }
             var role2 = await roleManager.FindByNameAsync(teacherRole);
@@ -68,7 +68,7 @@ namespace DigiKidsStandAlone.Models
                 user1.Email = "admin@example.com";
                 user1.PhoneNumber = "555-1234";
                 await userManager.CreateAsync(user1, password);
-                await userManager.AddToRoleAsync(user1, admingRole);
+                await userManager.AddToRoleAsync(user1, adminRole);
             }
             var user2 = await userManager.FindByNameAsync(teacherUser);
             if (user2 == null)

@@ -52,13 +52,13 @@ namespace DigiKidsStandAlone.Models
                 context.SaveChanges();
             }
 
-            Teacher tearcher1 = null;
+            Teacher teacher1 = null;
             Teacher teacher2 = null;
             ClassRoom classRoom1 = null, classRoom2 = null, classRoom3 = null;
             if (!context.Teachers.Any())
             {
                 context.Teachers.AddRange(
-                    tearcher1 = new Teacher
+                    teacher1 = new Teacher
                     {
                         FirstName = "Pieter",
                         Name = "Claes",
@@ -70,13 +70,13 @@ namespace DigiKidsStandAlone.Models
                         {
                             (classRoom1 = new ClassRoom {
                                 ClassName = "1A",
-                                Teacher=tearcher1
+                                Teacher=teacher1
 
                             }),
                             (classRoom2 = new ClassRoom
                             {
                                 ClassName = "2A",
-                                Teacher=tearcher1
+                                Teacher=teacher1
                             })
 
                         },
