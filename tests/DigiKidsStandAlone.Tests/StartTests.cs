@@ -49,7 +49,7 @@ namespace DigiKidsStandAlone.Tests
 #pragma warning restore EF1003
 
         [Fact]
-        public async Task StartSeedsTheSchoolData()
+        public void StartSeedsTheSchoolData()
         {
             using var factory = Start();
             var context = Get<DigiKidsDbContext>(factory);
